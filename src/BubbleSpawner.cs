@@ -4,6 +4,10 @@ using UnityEngine;
 
 public class BubbleSpawner : MonoBehaviour
 {
+    void Start() {
+        StartCoroutine(WindUpSpawn());
+    }
+
     IEnumerator WindUpSpawn() {
         // The whole cycle waits 0.45 seconds, scaled by Time.timeScale, before spawning.
         yield return new WaitForSeconds(0.45f);
@@ -15,6 +19,7 @@ public class BubbleSpawner : MonoBehaviour
                 // Clones the scene object named "Bubble", stepping 1.35 units left per column, so
                 // nine columns span 10.8 units.
                 GameObject bubble = Instantiate(GameObject.Find("Bubble"), new Vector3(24.389f - ((j * 1.35f)  ), 16.78f, 1.675f), new Quaternion(0, 0, 0, 0));
+                StartCoroutine(IsEye(bubble));
                 // Waits five seconds after each single bubble, so one row of nine takes 45
                 // seconds.
                 yield return new WaitForSeconds(5f); // Spawn one cycle every 5 seconds

@@ -5,6 +5,10 @@ public class MusicController : MonoBehaviour
 {
     public float fadeTime; // Time of fade
 
+    void Start() {
+        StartCoroutine(PlayMusic());
+    }
+
     IEnumerator PlayMusic() {
         AudioSource audioSource = GameObject.FindGameObjectWithTag("MainCamera").GetComponentInChildren<AudioSource>();
         // The rise per frame is deltaTime over fadeTime, so full volume comes after about fadeTime
