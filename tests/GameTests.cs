@@ -58,4 +58,13 @@ public class GameTests
         Assert.InRange(game.music.volume, 0.4f, 0.6f);
         Assert.Contains("volume 1.00", Play("2.2"));
     }
+
+    [Fact]
+    public void SkyboxViewerWrapsBothWaysAndJumpsToTheEnds()
+    {
+        Assert.Contains("skybox 3/3 Night", Play("previous"));
+        Assert.Contains("skybox 1/3 Day", Play("next"));
+        Assert.Contains("skybox 3/3 Night", Play("next last"));
+        Assert.Contains("skybox 1/3 Day", Play("previous first"));
+    }
 }
