@@ -23,21 +23,21 @@ public class Game
     {
         SceneManager.LoadScene(0);
         "Bubble BubbleTrigger1 BubbleTrigger2 Spawner1 Spawner2".Split(' ').ToList().ForEach(name => new GameObject(name));
-        GameObject scripts = new GameObject("Main Camera") { tag = "MainCamera" };
-        music = scripts.AddComponent<AudioSource>();
+        GameObject camera = new GameObject("Main Camera") { tag = "MainCamera" };
+        music = camera.AddComponent<AudioSource>();
         music.volume = 0;
-        scripts.AddComponent<BubbleSpawner>();
-        scripts.AddComponent<MusicController>().fadeTime = 4;
+        camera.AddComponent<BubbleSpawner>();
+        camera.AddComponent<MusicController>().fadeTime = 4;
         environment = new GameObject("Environment").AddComponent<MoveEnvironment>();
         environment.distance = new Vector3(0, -10, 0);
         environment.easeTime = 3;
-        viewer = scripts.AddComponent<JalriVia.JalriVia>();
+        viewer = camera.AddComponent<JalriVia.JalriVia>();
         viewer.skyboxMaterials = "Day Dusk Night".Split(' ').Select(name => new Material { name = name }).ToList();
         RenderSettings.skybox = viewer.skyboxMaterials[0];
         viewer.skyboxIndex = new TextMeshProUGUI { text = "1/3" };
         viewer.skyboxNameText = new TextMeshProUGUI { text = "Day" };
-        buttons = scripts.AddComponent<Buttons>();
-        timer = scripts.AddComponent<GameTimer>();
+        buttons = camera.AddComponent<Buttons>();
+        timer = camera.AddComponent<GameTimer>();
     }
 
     // One press; returns the scene after it.
