@@ -18,7 +18,7 @@ public class BubbleSpawner : MonoBehaviour
             {
                 // Clones the scene object named "Bubble", stepping 1.35 units left per column, so
                 // nine columns span 10.8 units.
-                GameObject bubble = Instantiate(GameObject.Find("Bubble"), new Vector3(24.389f - ((j * 1.35f)  ), 16.78f, 1.675f), new Quaternion(0, 0, 0, 0));
+                GameObject bubble = Instantiate(GameObject.Find("Bubble"), new Vector3(24.389f - ((j * 1.35f)  ), 16.78f, 1.675f), Quaternion.identity);
                 StartCoroutine(IsEye(bubble));
                 // Waits five seconds after each single bubble, so one row of nine takes 45
                 // seconds.
@@ -29,10 +29,10 @@ public class BubbleSpawner : MonoBehaviour
             GameObject bt1 = GameObject.Find("BubbleTrigger1");
             // The trigger keeps drifting until destroyed; the null check in the loop then ends the
             // coroutine.
-            StartCoroutine(IEMoveBubble(bt1));
+            if (i == 0) StartCoroutine(IEMoveBubble(bt1));
 
             GameObject bt2 = GameObject.Find("BubbleTrigger2");
-            StartCoroutine(IEMoveBubble(bt2));
+            if (i == 0) StartCoroutine(IEMoveBubble(bt2));
         }
 
         // Destroy the objects after spawning

@@ -107,7 +107,7 @@ namespace UnityEngine
         public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
     }
 
-    public struct Quaternion { public Quaternion(float x, float y, float z, float w) { } }
+    public struct Quaternion { public static Quaternion identity; }
 
     public class Transform
     {

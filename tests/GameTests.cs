@@ -39,15 +39,15 @@ public class GameTests
     }
 
     [Fact]
-    public void SpawnerClonesFourRowsOfBubblesWithMovingEyesThenClearsUp()
+    public void SpawnerClonesFourRowsOfBubblesWithMovingEyesAndSteadyTriggersThenClearsUp()
     {
         Assert.Contains("bubbles 10,", Play("50"));
         GameObject[] bubbles = GameObject.scene.Where(o => o.name == "Bubble(Clone)").ToArray();
         Assert.Equal(new Vector3(24.389f - 1.35f, 16.78f, 1.675f), bubbles[1].transform.position);
-        Assert.True(GameObject.Find("BubbleTrigger1").transform.position.y > 0);
         Assert.InRange(bubbles[0].transform.localEulerAngles.x, 93.6f, 100.79f);
         Assert.InRange(bubbles[0].transform.localEulerAngles.y, 80.27f, 90.13f);
-        Assert.Contains("bubbles 36, trigger1 gone", Play("150"));
+        Assert.Contains("bubbles 29, trigger1 (2.48, 3.64, 0.00)", Play("95"));
+        Assert.Contains("bubbles 36, trigger1 gone", Play("55"));
         Assert.All(new[] { "Spawner1", "Spawner2", "BubbleTrigger2" }, name => Assert.Null(GameObject.Find(name)));
     }
 
