@@ -19,7 +19,7 @@ public class BubbleSpawner : MonoBehaviour
                 // Clones the scene object named "Bubble", stepping 1.35 units left per column, so
                 // nine columns span 10.8 units.
                 GameObject bubble = Instantiate(GameObject.Find("Bubble"), new Vector3(24.389f - ((j * 1.35f)  ), 16.78f, 1.675f), Quaternion.identity);
-                StartCoroutine(IsEye(bubble));
+                StartCoroutine(IEMoveEye(bubble));
                 // Waits five seconds after each single bubble, so one row of nine takes 45
                 // seconds.
                 yield return new WaitForSeconds(5f); // Spawn one cycle every 5 seconds
@@ -51,7 +51,7 @@ public class BubbleSpawner : MonoBehaviour
         }
     }
 
-    IEnumerator IsEye(GameObject bubble) {
+    IEnumerator IEMoveEye(GameObject bubble) {
         while (bubble != null) {
             float x = Random.Range(93.6f, 100.79f);
             float y = Random.Range(80.27f, 90.13f);
