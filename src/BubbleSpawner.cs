@@ -46,7 +46,7 @@ public class BubbleSpawner : MonoBehaviour
     IEnumerator IEMoveBubble(GameObject bubble) {
         while (bubble != null) {
             // Drifts about 0.03 right and 0.044 up per second at the 0.05-second step.
-            bubble.gameObject.transform.Translate(new Vector3(0.0015f, 0.0022f, 0f));
+            bubble.transform.Translate(new Vector3(0.0015f, 0.0022f, 0f));
             yield return new WaitForSeconds(0.05f);
         }
     }

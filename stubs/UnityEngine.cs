@@ -35,7 +35,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new();
         public string tag;
         public readonly Transform transform = new();
-        public GameObject gameObject => this;
 
         public GameObject(string name) { this.name = name; scene.Add(this); }
 
