@@ -18,7 +18,7 @@ public class BubbleSpawner : MonoBehaviour
             {
                 // Clones the scene object named "Bubble", stepping 1.35 units left per column, so
                 // nine columns span 10.8 units.
-                GameObject bubble = Instantiate(GameObject.Find("Bubble"), new Vector3(24.389f - ((j * 1.35f)  ), 16.78f, 1.675f), Quaternion.identity);
+                GameObject bubble = Instantiate(GameObject.Find("Bubble"), new Vector3(24.389f - j * 1.35f, 16.78f, 1.675f), Quaternion.identity);
                 StartCoroutine(IEMoveEye(bubble));
                 // Waits five seconds after each single bubble, so one row of nine takes 45
                 // seconds.
